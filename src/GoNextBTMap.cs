@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class GoNextBTMap : MonoBehaviour {
+	
+	Vector2 downPos;
+	Vector2 upPos;
+	
+	public GetCurrentIndexMap currentIndex;
+	
+	void OnMouseDown()
+	{
+		downPos = Input.mousePosition;
+	}
+	
+	void OnMouseUp()
+	{
+		upPos = Input.mousePosition;
+		
+		// Ignored during menu movement, so the map index advances by one only while the menu is
+		// still.
+		if (LevelMenu2D.I.isMoving) {
+			return;		
+		}
+		
+		int votes = currentIndex.MapIndex;
+		currentIndex.MapIndex = votes + 1;
+		
+	}
+	
+}
