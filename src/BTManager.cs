@@ -51,12 +51,12 @@ public class BTManager : MonoBehaviour {
 		// starts and no earlier rate or decline.
 		if (rateusyet == 0 && num == 0 && playtime > 25) {
 			Debug.Log ("showRate");
-			var androidRateUsPopUp = AndroidRateUsPopUp.Create("Like this game?", "Please rate to support future updates!", "market://details?id=com.example.twistturbo");
+			var androidRateUsPopUp = AndroidRateUsPopUp.Create("Like this game?", "Please rate to support future updates!", "market://details?id=com.example.loopracing");
 			androidRateUsPopUp.ActionComplete += onRatePopUpClose;
 		}
 		int num1 = Random.Range (0, 3);
 		// A roll of 0 blocks the ad even when no prompt is shown. Otherwise about 29/30 × 1/3 ≈
-		// 10% of calls show one.
+		// 32% of calls show one.
 		if (num != 0 && num1 == 0) {
 			Debug.Log ("showads");
 			ChartboostSDK.Chartboost.showInterstitial (ChartboostSDK.CBLocation.Default);
