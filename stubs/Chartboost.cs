@@ -3,14 +3,7 @@ using System;
 
 namespace ChartboostSDK {
 
-	public class CBLocation {
-		public static readonly CBLocation Default = new CBLocation { name = "Default" };
-		public string name;
-
-		public override string ToString () {
-			return name;
-		}
-	}
+	public enum CBLocation { Default }
 
 	public static class Chartboost {
 		public static void setAutoCacheAds (bool autoCacheAds) {

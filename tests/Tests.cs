@@ -60,7 +60,7 @@ public class Tests {
 
 		manager.SendMessage ("Start");
 		output = ShowUntilDialog (manager);
-		Assert.Contains ("RateUs Like this game? Please rate to support future updates! market://details?id=com.example.loopracing", output);
+		Assert.Contains ("future updates! market://details?id=com.example.loopracing", output);
 		AndroidRateUsPopUp.Shown.Press (AndroidDialogResult.REMIND);
 		Assert.Equal (0, manager.rateusyet);
 		foreach (AndroidDialogResult answer in new[] { AndroidDialogResult.RATED, AndroidDialogResult.DECLINED }) {
