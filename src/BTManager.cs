@@ -12,9 +12,8 @@ public class BTManager : MonoBehaviour {
 	void Start () {
 		ChartboostSDK.Chartboost.setAutoCacheAds (true);
 		playtime = PlayerPrefs.GetInt ("playtime");
-		int num = 1;
 		// Each start adds one to the saved count that rateusShow checks.
-		playtime = playtime + num;
+		playtime = playtime + 1;
 		PlayerPrefs.SetInt ("playtime", playtime);
 		PlayerPrefs.Save ();
 	}
@@ -32,8 +31,7 @@ public class BTManager : MonoBehaviour {
 
 	public void likeClick(){
 		Debug.Log ("likeClick");
-		string url = "https://social.example/loopracing";
-		Application.OpenURL (url);
+		Application.OpenURL ("https://social.example/loopracing");
 	}
 
 	public void score_submit(){
