@@ -44,18 +44,18 @@ public class BTManager : MonoBehaviour {
 	}
 
 	public void rateusShow(){
-		int num = Random.Range (0, 30);
+		int rateRoll = Random.Range (0, 30);
 		// Random.Range excludes 30, so this is a 1 in 30 roll. The prompt also needs more than 25
 		// starts and no earlier rate or decline.
-		if (rateusyet == 0 && num == 0 && playtime > 25) {
+		if (rateusyet == 0 && rateRoll == 0 && playtime > 25) {
 			Debug.Log ("showRate");
 			var androidRateUsPopUp = AndroidRateUsPopUp.Create("Like this game?", "Please rate to support future updates!", "market://details?id=com.example.loopracing");
 			androidRateUsPopUp.ActionComplete += onRatePopUpClose;
 		}
-		int num1 = Random.Range (0, 3);
+		int adRoll = Random.Range (0, 3);
 		// A roll of 0 blocks the ad even when no prompt is shown. Otherwise about 29/30 × 1/3 ≈
 		// 32% of calls show one.
-		if (num != 0 && num1 == 0) {
+		if (rateRoll != 0 && adRoll == 0) {
 			Debug.Log ("showads");
 			ChartboostSDK.Chartboost.showInterstitial (ChartboostSDK.CBLocation.Default);
 		}
