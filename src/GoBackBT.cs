@@ -21,8 +21,7 @@ public class GoBackBT : MonoBehaviour {
 			return;		
 		}
 
-		int votes = currentIndex.CarIndex;
-		currentIndex.CarIndex = votes - 1  ;
+		currentIndex.CarIndex = currentIndex.CarIndex - 1;
 
 	}
 

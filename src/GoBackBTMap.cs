@@ -21,8 +21,7 @@ public class GoBackBTMap : MonoBehaviour {
 			return;		
 		}
 		
-		int votes = currentIndex.MapIndex;
-		currentIndex.MapIndex = votes - 1  ;
+		currentIndex.MapIndex = currentIndex.MapIndex - 1;
 		
 	}
 	

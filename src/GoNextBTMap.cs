@@ -22,8 +22,7 @@ public class GoNextBTMap : MonoBehaviour {
 			return;		
 		}
 		
-		int votes = currentIndex.MapIndex;
-		currentIndex.MapIndex = votes + 1;
+		currentIndex.MapIndex = currentIndex.MapIndex + 1;
 		
 	}
 	
