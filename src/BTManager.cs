@@ -53,7 +53,7 @@ public class BTManager : MonoBehaviour {
 			androidRateUsPopUp.ActionComplete += onRatePopUpClose;
 		}
 		int adRoll = Random.Range (0, 3);
-		// A roll of 0 blocks the ad even when no prompt is shown. Otherwise about 29/30 × 1/3 ≈
+		// A rateRoll of 0 blocks the ad even when no prompt is shown. Otherwise about 29/30 × 1/3 ≈
 		// 32% of calls show one.
 		if (rateRoll != 0 && adRoll == 0) {
 			Debug.Log ("showads");
